@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 
 namespace VELTEVEX
 {
-    class Render
+    public class Render
     {
         public Bitmap bit;
         
@@ -280,16 +280,18 @@ namespace VELTEVEX
         }
         /// <summary>
         /// Returns the indices of A ordered by ascending value, so the first index names the face
-        /// with the smallest depth. Example: A = {3, 1, 2} gives {1, 2, 0}. When two depths are
-        /// equal, both slots receive the last matching index, so one face appears twice and the
-        /// other never.
+        /// with the smallest depth. Example: A = {3, 1, 2} gives {1, 2, 0}. Equal depths keep their
+        /// order in A.
         /// </summary>
         private int[] mass_poisk(double[] A)
         {
             double[] B = new double[A.Length];
             int[] ind = new int[A.Length];
             for (int i = 0; i < A.Length; i++)
+            {
                 B[i] = A[i];
+                ind[i] = i;
+            }
             for (int i = 0; i < B.Length; i++)
             {
                 for (int j = 0; j < B.Length - i - 1; j++)
@@ -299,16 +301,9 @@ namespace VELTEVEX
                         double ob = B[j];
                         B[j] = B[j + 1];
                         B[j + 1] = ob;
-                    }
-                }
-            }
-            for (int i = 0; i < A.Length; i++)
-            {
-                for (int j = 0; j < A.Length; j++)
-                {
-                    if (B[i] == A[j])
-                    {
-                        ind[i] = j;
+                        int io = ind[j];
+                        ind[j] = ind[j + 1];
+                        ind[j + 1] = io;
                     }
                 }
             }
