@@ -377,7 +377,7 @@ bjt( cWorld*  r,  int  index)
 /// </summary>
 internal static unsafe void
 bju( cWorld*  r,  int  a_renderMode)
-{glEnable( (uint)  (2896));glEnable( (uint)  (2929));glEnable( (uint)  (2903));glColorMaterial( (uint)  (1032),  (uint)  (5634));glGetDoublev( (uint)  (2982), (double*)  ((double*)  &((cWorld*)  (r))->m_viewMatrix));if ((bool)  (((cWorld*)  (r))->m_useFog)) {glEnable( (uint)  (2896));{for (uint index = (uint)  (0); (uint)  (index) < bkj( (std.lv*)  (&((cWorld*)  (r))->m_lightList)); ++index) {bgn( ((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}};}}
+{glEnable( (uint)  (2896));glEnable( (uint)  (2929));glEnable( (uint)  (2903));glColorMaterial( (uint)  (1032),  (uint)  (5634));glGetDoublev( (uint)  (2982), (double*)  ((double*)  &((cWorld*)  (r))->m_viewMatrix));if ((bool)  (((cWorld*)  (r))->m_useFog)) {glEnable( (uint)  (2912));}{for (uint index = (uint)  (0); (uint)  (index) < bkj( (std.lv*)  (&((cWorld*)  (r))->m_lightList)); ++index) {bgn( ((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}};}
 /// <summary>
 /// m_initialized acts as a re-entrancy guard. A nested call made while ayv is running returns at
 /// once, and the flag is cleared again afterwards.

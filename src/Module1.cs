@@ -174,10 +174,7 @@ partial class Module1
 			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				// Children always receive the whole material, even when only physical parameters
-				// were applied to this object, because false is passed for
-				// a_applyPhysicalParmetersOnly.
-				azr(child, @a_mat, @a_affectChildren, false);
+				azr(child, @a_mat, @a_affectChildren, @a_applyPhysicalParmetersOnly);
 			}
 		}
 	}

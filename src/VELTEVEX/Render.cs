@@ -77,6 +77,8 @@ namespace VELTEVEX
                         ListPlosk[i].Point[count].X + xy05, ListPlosk[i].Point[count].Y + xy06,
                         ListPlosk[i].Point[0].X + xy05, ListPlosk[i].Point[0].Y + xy06);
             }
+            pen.Dispose();
+            g.Dispose();
             return bmp;
         }
 
@@ -85,11 +87,15 @@ namespace VELTEVEX
             int xy05 = bmp.Width / 2;
             int xy06 = bmp.Height / 2;
 
-            // The bounding box reads Plosk[0], so an empty scene throws here.
-            int xmin = min_X(ListPlosk);
-            int xmax = max_X(ListPlosk);
-            int ymin = min_Y(ListPlosk);
-            int ymax = max_Y(ListPlosk);
+            // An empty scene has no bounding box (the helpers read Plosk[0]), so the bitmap is
+            // returned unchanged. The box is clipped to the bitmap, so only pixels inside it are
+            // read and written.
+            if (ListPlosk.Count == 0)
+                return bmp;
+            int xmin = Math.Max(min_X(ListPlosk), -xy05);
+            int xmax = Math.Min(max_X(ListPlosk), bmp.Width - 1 - xy05);
+            int ymin = Math.Max(min_Y(ListPlosk), -xy06);
+            int ymax = Math.Min(max_Y(ListPlosk), bmp.Height - 1 - xy06);
 
             int Weight = ymax - ymin;
             int Width = xmax - xmin;
@@ -120,8 +126,7 @@ namespace VELTEVEX
 
             for (int i = 0; i < List_Bitmap_Pixel.Count; i++)
             {
-                // Scene coordinates are centred on the bitmap; projected points that fall outside
-                // the bitmap make SetPixel throw.
+                // Scene coordinates are centred on the bitmap.
                 bmp.SetPixel(List_Bitmap_Pixel[i].Point.X + xy05, List_Bitmap_Pixel[i].Point.Y + xy06, List_Bitmap_Pixel[i].Color);
             }
             return bmp;
