@@ -5,151 +5,145 @@ using Microsoft.VisualBasic;
 
 partial class Module1
 {
-	internal unsafe static void azg(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_showCollisionTree, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetShowCollisionTree(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_showCollisionTree, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_showCollisionTree;
-		*((byte*)@r + 781L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 781L) = (@a_showCollisionTree ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
 			// The child count is reread on each pass here.
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				// Passing true here equals a_affectChildren inside this branch, so the whole
 				// subtree is visited.
-				azg(*(cGenericObject**)bam((std.gm*)((long)@r + 296L), index), @a_showCollisionTree, true);
+				SetShowCollisionTree(*(cGenericObject**)bam((std.gm*)((long)@r + 296L), index), @a_showCollisionTree, true);
 			}
 		}
 	}
 
-	internal unsafe static void azh(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useCulling, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetUseCulling(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useCulling, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_useCulling;
-		*((byte*)@r + 826L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 826L) = (@a_useCulling ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
 			// The count is read once, so the child list must not gain or lose entries while this
-			// recursion runs; azg, azk and the others reread it on every pass.
-			uint childCount = bal((std.gm*)((long)@r + 296L));
+			// recursion runs; SetShowCollisionTree, SetUseColors and the others reread it each pass.
+			uint childCount = ObjectListSize((std.gm*)((long)@r + 296L));
 			for (uint index = 0u; index < childCount; index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azh(child, @a_useCulling, @a_affectChildren);
+				SetUseCulling(child, @a_useCulling, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azi(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_showWireMode, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetWireMode(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_showWireMode, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
 		*(int*)((long)@r + 820L) = (int)((!@a_showWireMode) ? 6914u : 6913u);
 		if (@a_affectChildren)
 		{
-			uint childCount = bal((std.gm*)((long)@r + 296L));
+			uint childCount = ObjectListSize((std.gm*)((long)@r + 296L));
 			for (uint index = 0u; index < childCount; index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azi(child, @a_showWireMode, @a_affectChildren);
+				SetWireMode(child, @a_showWireMode, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azk(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useColors, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetUseColors(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useColors, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_useColors;
-		*((byte*)@r + 818L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 818L) = (@a_useColors ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azk(child, @a_useColors, @a_affectChildren);
+				SetUseColors(child, @a_useColors, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azl(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useTransparency, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetUseTransparency(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useTransparency, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_useTransparency;
-		*((byte*)@r + 824L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 824L) = (@a_useTransparency ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azl(child, @a_useTransparency, @a_affectChildren);
+				SetUseTransparency(child, @a_useTransparency, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azm(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useMultipassTransparency, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetUseMultipassTransparency(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useMultipassTransparency, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_useMultipassTransparency;
-		*((byte*)@r + 825L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 825L) = (@a_useMultipassTransparency ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azm(child, @a_useMultipassTransparency, @a_affectChildren);
+				SetUseMultipassTransparency(child, @a_useMultipassTransparency, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azn(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useMaterial, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetUseMaterial(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useMaterial, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_useMaterial;
-		*((byte*)@r + 817L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 817L) = (@a_useMaterial ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azn(child, @a_useMaterial, @a_affectChildren);
+				SetUseMaterial(child, @a_useMaterial, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azo(cGenericObject* @r, double @a_staticFriction, double @a_dynamicFriction, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetFriction(cGenericObject* @r, double @a_staticFriction, double @a_dynamicFriction, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
 		// Static friction is set before dynamic friction, both on the material at offset 56.
 		bog((cMaterial*)((long)@r + 56L), @a_staticFriction);
 		boh((cMaterial*)((long)@r + 56L), @a_dynamicFriction);
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azo(child, @a_staticFriction, @a_dynamicFriction, @a_affectChildren);
+				SetFriction(child, @a_staticFriction, @a_dynamicFriction, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azp(cGenericObject* @r, double @a_stiffness, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetStiffness(cGenericObject* @r, double @a_stiffness, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
 		bof((cMaterial*)((long)@r + 56L), @a_stiffness);
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azp(child, @a_stiffness, @a_affectChildren);
+				SetStiffness(child, @a_stiffness, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azq(cGenericObject* @r, cTexture2D* @a_texture, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetTexture(cGenericObject* @r, cTexture2D* @a_texture, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
 		*((int*)@r + 54L) = (int)@a_texture;
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azq(child, @a_texture, @a_affectChildren);
+				SetTexture(child, @a_texture, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azr(cGenericObject* @r, cMaterial* @a_mat, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren, [MarshalAs(UnmanagedType.U1)] bool @a_applyPhysicalParmetersOnly)
+	internal unsafe static void SetMaterial(cGenericObject* @r, cMaterial* @a_mat, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren, [MarshalAs(UnmanagedType.U1)] bool @a_applyPhysicalParmetersOnly)
 	{
 		if (@a_applyPhysicalParmetersOnly)
 		{
@@ -171,29 +165,28 @@ partial class Module1
 		}
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azr(child, @a_mat, @a_affectChildren, @a_applyPhysicalParmetersOnly);
+				SetMaterial(child, @a_mat, @a_affectChildren, @a_applyPhysicalParmetersOnly);
 			}
 		}
 	}
 
-	internal unsafe static void azt(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useTexture, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetUseTexture(cGenericObject* @r, [MarshalAs(UnmanagedType.U1)] bool @a_useTexture, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
-		bool enabled = @a_useTexture;
-		*((byte*)@r + 816L) = (enabled ? ((byte)1) : ((byte)0));
+		*((byte*)@r + 816L) = (@a_useTexture ? ((byte)1) : ((byte)0));
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azt(child, @a_useTexture, @a_affectChildren);
+				SetUseTexture(child, @a_useTexture, @a_affectChildren);
 			}
 		}
 	}
 
-	internal unsafe static void azv(cGenericObject* @r, uint @a_displayDepth, cColorf* @a_color, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
+	internal unsafe static void SetCollisionDetectorProperties(cGenericObject* @r, uint @a_displayDepth, cColorf* @a_color, [MarshalAs(UnmanagedType.U1)] bool @a_affectChildren)
 	{
 		// Only objects with a non-zero value in this slot get the color and depth, while objects
 		// without one are skipped. Their children are still visited.
@@ -205,10 +198,10 @@ partial class Module1
 		}
 		if (@a_affectChildren)
 		{
-			for (uint index = 0u; index < bal((std.gm*)((long)@r + 296L)); index++)
+			for (uint index = 0u; index < ObjectListSize((std.gm*)((long)@r + 296L)); index++)
 			{
 				cGenericObject* child = *(cGenericObject**)bam((std.gm*)((long)@r + 296L), index);
-				azv(child, @a_displayDepth, @a_color, @a_affectChildren);
+				SetCollisionDetectorProperties(child, @a_displayDepth, @a_color, @a_affectChildren);
 			}
 		}
 	}
@@ -221,7 +214,7 @@ partial class Module1
 	/// Appends a copy of one interaction event at the end, first making room for at least one more
 	/// element when last has reached the end of storage.
 	/// </summary>
-	internal unsafe static void bab(std.gl* @r, cInteractionEvent* @_Val)
+	internal unsafe static void EventListPushBack(std.gl* @r, cInteractionEvent* @_Val)
 	{
 		if (bbc(@r, bdn(@_Val)))
 		{
@@ -252,12 +245,12 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static uint bae(std.ji* @r)
+	internal unsafe static uint EffectListSize(std.ji* @r)
 	{
 		return (uint)((int)(*(int*)((long)@r + 8L) - *(int*)((long)@r + 4L)) >> 2);
 	}
 
-	internal unsafe static void bag(std.ji* @r, cGenericEffect** @_Val)
+	internal unsafe static void EffectListPushBack(std.ji* @r, cGenericEffect** @_Val)
 	{
 		if (bbf(@r, bdq(@_Val)))
 		{
@@ -284,7 +277,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static uint bal(std.gm* @r)
+	internal unsafe static uint ObjectListSize(std.gm* @r)
 	{
 		// Offsets 4, 8 and 12 hold first, last and end of storage in all these list helpers. The
 		// count is (last - first) / 4 because each slot holds one 4-byte pointer, so 12 bytes
@@ -292,7 +285,7 @@ partial class Module1
 		return (uint)((int)(*(int*)((long)@r + 8L) - *(int*)((long)@r + 4L)) >> 2);
 	}
 
-	internal unsafe static void ban(std.gm* @r, cGenericObject** @_Val)
+	internal unsafe static void ObjectListPushBack(std.gm* @r, cGenericObject** @_Val)
 	{
 		if (bbo(@r, bdt(@_Val)))
 		{
@@ -387,7 +380,7 @@ partial class Module1
 
 	internal unsafe static void bbd(std.gl* @r, uint @_Count)
 	{
-		uint size = bcb(@r);
+		uint size = EventListSize(@r);
 		// Comparing the headroom below the maximum with the current size, rather than adding
 		// first, keeps size + _Count from wrapping past the uint range. When the request exceeds
 		// the maximum, bcf is called and nothing is reserved.
@@ -413,7 +406,7 @@ partial class Module1
 
 	internal unsafe static void bbg(std.ji* @r, uint @_Count)
 	{
-		uint size = bae(@r);
+		uint size = EffectListSize(@r);
 		if (bcj(@r) - @_Count < size)
 		{
 			bcm(@r);
@@ -463,7 +456,7 @@ partial class Module1
 
 	internal unsafe static void bbp(std.gm* @r, uint @_Count)
 	{
-		uint size = bal(@r);
+		uint size = ObjectListSize(@r);
 		if (bcq(@r) - @_Count < size)
 		{
 			bcs(@r);
@@ -537,7 +530,7 @@ partial class Module1
 		return (uint)((*(int*)((long)@r + 12L) - *(int*)((long)@r + 4L)) / 80);
 	}
 
-	internal unsafe static uint bcb(std.gl* @r)
+	internal unsafe static uint EventListSize(std.gl* @r)
 	{
 		return (uint)((*(int*)((long)@r + 8L) - *(int*)((long)@r + 4L)) / 80);
 	}

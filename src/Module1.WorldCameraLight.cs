@@ -179,7 +179,7 @@ bha( cCollisionRecorder*  r)
 {bgz( (cCollisionEvent*)  ((cCollisionEvent*)  &((cCollisionRecorder*)  (r))->m_nearestCollision));bhx( (std.gk*)  &((cCollisionRecorder*)  (r))->m_nearestCollisions);}
 internal static unsafe uint
 bhb( cGenericObject*  r)
-{uint ___result = (uint)  bal( (std.gm*)  &((cGenericObject*)  (r))->m_children);return (uint)  ___result;}
+{uint ___result = (uint)  ObjectListSize( (std.gm*)  &((cGenericObject*)  (r))->m_children);return (uint)  ___result;}
 /// <summary>
 /// An id of -1 and an all-zero plane equation mark an unused clipping plane.
 /// </summary>
@@ -370,14 +370,14 @@ return (std.lu*)  ___result_s;}
 /// </summary>
 internal static unsafe cLight*
 bjt( cWorld*  r,  int  index)
-{cLight* ___result;if (index < 0 || (uint)  (index) >= bkj( (std.lv*)  (&((cWorld*)  (r))->m_lightList))) {___result = (cLight*)  (0);} else {___result = (cLight*)  (((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}return (cLight*)  ___result;}
+{cLight* ___result;if (index < 0 || (uint)  (index) >= LightListSize( (std.lv*)  (&((cWorld*)  (r))->m_lightList))) {___result = (cLight*)  (0);} else {___result = (cLight*)  (((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}return (cLight*)  ___result;}
 /// <summary>
 /// The current model-view matrix is read into m_viewMatrix after lighting, depth testing and colour
 /// material are enabled, and before the lights are set up.
 /// </summary>
 internal static unsafe void
 bju( cWorld*  r,  int  a_renderMode)
-{glEnable( (uint)  (2896));glEnable( (uint)  (2929));glEnable( (uint)  (2903));glColorMaterial( (uint)  (1032),  (uint)  (5634));glGetDoublev( (uint)  (2982), (double*)  ((double*)  &((cWorld*)  (r))->m_viewMatrix));if ((bool)  (((cWorld*)  (r))->m_useFog)) {glEnable( (uint)  (2912));}{for (uint index = (uint)  (0); (uint)  (index) < bkj( (std.lv*)  (&((cWorld*)  (r))->m_lightList)); ++index) {bgn( ((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}};}
+{glEnable( (uint)  (2896));glEnable( (uint)  (2929));glEnable( (uint)  (2903));glColorMaterial( (uint)  (1032),  (uint)  (5634));glGetDoublev( (uint)  (2982), (double*)  ((double*)  &((cWorld*)  (r))->m_viewMatrix));if ((bool)  (((cWorld*)  (r))->m_useFog)) {glEnable( (uint)  (2912));}{for (uint index = (uint)  (0); (uint)  (index) < LightListSize( (std.lv*)  (&((cWorld*)  (r))->m_lightList)); ++index) {bgn( ((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}};}
 /// <summary>
 /// m_initialized acts as a re-entrancy guard. A nested call made while ayv is running returns at
 /// once, and the flag is cleared again afterwards.
@@ -390,7 +390,7 @@ bjw( cWorld*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.Inter
 /// holds end and 16 holds the allocator.
 /// </summary>
 internal static unsafe uint
-bka( std.kn*  r)
+TextureListSize( std.kn*  r)
 {uint ___result = (uint)  (*(int*)  ((byte*)  r + 8) - *(int*)  ((byte*)  r + 4) >> 2);return (uint)  ___result;}
 /// <summary>
 /// Push-back for the texture pointer list. If _Val points into this vector's own storage, its index
@@ -398,17 +398,17 @@ bka( std.kn*  r)
 /// is then copied from first + index, not from _Val.
 /// </summary>
 internal static unsafe void
-bkc( std.kn*  r,  cTexture2D**  _Val)
+TextureListPushBack( std.kn*  r,  cTexture2D**  _Val)
 {if (bkw( r, bml( _Val))) {uint _Idx = (uint)  (((byte*)  (bml( _Val)) - *(byte**)  ((byte*)  r + 4)) >> 2);if (*(int*)  ((byte*)  r + 8) == *(int*)  ((byte*)  r + 12)) {bkx( r,  (uint)  (1));}bkz( r, *(cTexture2D***)  ((byte*)  r + 8), *(cTexture2D***)  ((byte*)  r + 8));bmm( (std.lw*)  ((byte*)  r + 16),  *(cTexture2D***)  ((byte*)  r + 8),  *(cTexture2D***)  ((byte*)  r + 4) + _Idx);*(cTexture2D***)  ((byte*)  r + 8) = *(cTexture2D***)  ((byte*)  r + 8) + 1;} else {if (*(int*)  ((byte*)  r + 8) == *(int*)  ((byte*)  r + 12)) {bkx( r,  (uint)  (1));}bkz( r, *(cTexture2D***)  ((byte*)  r + 8), *(cTexture2D***)  ((byte*)  r + 8));bmn( (std.lw*)  ((byte*)  r + 16), *(cTexture2D***)  ((byte*)  r + 8),  (cTexture2D**)  (_Val));*(cTexture2D***)  ((byte*)  r + 8) = *(cTexture2D***)  ((byte*)  r + 8) + 1;}}
 internal static unsafe uint
-bkj( std.lv*  r)
+LightListSize( std.lv*  r)
 {uint ___result = (uint)  (*(int*)  ((byte*)  r + 8) - *(int*)  ((byte*)  r + 4) >> 2);return (uint)  ___result;}
 /// <summary>
 /// Push-back for the light list, with the same guard: an argument that lives inside the vector is
 /// copied by its saved index, because reallocation would leave the raw pointer dangling.
 /// </summary>
 internal static unsafe void
-bkl( std.lv*  r,  cLight**  _Val)
+LightListPushBack( std.lv*  r,  cLight**  _Val)
 {if (blf( r, bmp( _Val))) {uint _Idx = (uint)  (((byte*)  (bmp( _Val)) - *(byte**)  ((byte*)  r + 4)) >> 2);if (*(int*)  ((byte*)  r + 8) == *(int*)  ((byte*)  r + 12)) {blg( r,  (uint)  (1));}bli( r, *(cLight***)  ((byte*)  r + 8), *(cLight***)  ((byte*)  r + 8));bmq( (std.lz*)  ((byte*)  r + 16),  *(cLight***)  ((byte*)  r + 8),  *(cLight***)  ((byte*)  r + 4) + _Idx);*(cLight***)  ((byte*)  r + 8) = *(cLight***)  ((byte*)  r + 8) + 1;} else {if (*(int*)  ((byte*)  r + 8) == *(int*)  ((byte*)  r + 12)) {blg( r,  (uint)  (1));}bli( r, *(cLight***)  ((byte*)  r + 8), *(cLight***)  ((byte*)  r + 8));bmr( (std.lz*)  ((byte*)  r + 16), *(cLight***)  ((byte*)  r + 8),  (cLight**)  (_Val));*(cLight***)  ((byte*)  r + 8) = *(cLight***)  ((byte*)  r + 8) + 1;}}
 internal static unsafe std.lp*
 bkn( std.lp*  r)
@@ -451,7 +451,7 @@ return (bool)  ___result_s;}
 /// </summary>
 internal static unsafe void
 bkx( std.kn*  r,  uint  _Count)
-{uint _Size = (uint)  (bka( r));if (blr( r) - _Count < _Size) {blt( r);}else {_Size = (uint)  (_Size + _Count);if ((uint)  (_Size) > blq( r)) {blp( r, bls( r, _Size));}}}
+{uint _Size = (uint)  (TextureListSize( r));if (blr( r) - _Count < _Size) {blt( r);}else {_Size = (uint)  (_Size + _Count);if ((uint)  (_Size) > blq( r)) {blp( r, bls( r, _Size));}}}
 /// <summary>
 /// Frees the buffer only when first is non-null, then zeroes first, last and end. An already empty
 /// vector just stays zeroed.
@@ -479,7 +479,7 @@ blf( std.lv*  r,  cLight**  _Ptr)
 return (bool)  ___result_s;}
 internal static unsafe void
 blg( std.lv*  r,  uint  _Count)
-{uint _Size = (uint)  (bkj( r));if (blx( r) - _Count < _Size) {blz( r);}else {_Size = (uint)  (_Size + _Count);if ((uint)  (_Size) > blw( r)) {blv( r, bly( r, _Size));}}}
+{uint _Size = (uint)  (LightListSize( r));if (blx( r) - _Count < _Size) {blz( r);}else {_Size = (uint)  (_Size + _Count);if ((uint)  (_Size) > blw( r)) {blv( r, bly( r, _Size));}}}
 /// <summary>
 /// Same release as bky for the light list: the elements are destroyed, the buffer is freed, and all
 /// three pointers are zeroed.
