@@ -221,7 +221,7 @@ internal unsafe partial class Module1
                 components = 4;
             }
 
-            gluBuild2DMipmaps(3553u, components, (int)bgx(image), (int)bgy(image), GetImageFormat(image), 5121u, (void*)bgw(image));
+            gluBuild2DMipmaps(3553u, components, (int)GetImageWidth(image), (int)GetImageHeight(image), GetImageFormat(image), 5121u, (void*)GetImageData(image));
         }
         else
         {
@@ -231,7 +231,7 @@ internal unsafe partial class Module1
             glPixelStorei(3314u, 0);
             glPixelStorei(3315u, 0);
             glPixelStorei(3316u, 0);
-            glTexImage2D(3553u, 0, 6408, (int)bgx(image), (int)bgy(image), 0, GetImageFormat(image), 5121u, (void*)bgw(image));
+            glTexImage2D(3553u, 0, 6408, (int)GetImageWidth(image), (int)GetImageHeight(image), 0, GetImageFormat(image), 5121u, (void*)GetImageData(image));
         }
     }
 

@@ -59,7 +59,7 @@ bfb( cGenericObject**  _First,  cGenericObject**  _Last,  cGenericObject**  _Des
 /// </summary>
 [System.Runtime.CompilerServices.SpecialName]
 internal static unsafe cInteractionEvent*
-aym( cInteractionEvent*  r,  cInteractionEvent*  t)
+AssignInteractionEvent( cInteractionEvent*  r,  cInteractionEvent*  t)
 {*(int*)  r = *(int*)  t;*((byte*)  r + 4) = *((byte*)  t + 4);aqv( (cVector3d*)  ((byte*)  r + 8),  (cVector3d*)  ((byte*)  t + 8));aqv( (cVector3d*)  ((byte*)  r + 32),  (cVector3d*)  ((byte*)  t + 32));aqv( (cVector3d*)  ((byte*)  r + 56),  (cVector3d*)  ((byte*)  t + 56));return (cInteractionEvent*)  r;}
 internal static unsafe cInteractionEvent*
 bff( cInteractionEvent*  r)
@@ -92,38 +92,38 @@ bfx( cInteractionEvent*  _Arg)
 /// r is the source here and a_destination is overwritten.
 /// </summary>
 internal static unsafe void
-bgc( cVector3d*  r,  cVector3d*  a_destination)
+CopyVectorTo( cVector3d*  r,  cVector3d*  a_destination)
 {((cVector3d*)  (a_destination))->x = ((cVector3d*)  (r))->x;((cVector3d*)  (a_destination))->y = ((cVector3d*)  (r))->y;((cVector3d*)  (a_destination))->z = ((cVector3d*)  (r))->z;}
 internal static unsafe void
-bgd( cVector3d*  r)
+NegateVector( cVector3d*  r)
 {((cVector3d*)  (r))->x = -((cVector3d*)  (r))->x;((cVector3d*)  (r))->y = -((cVector3d*)  (r))->y;((cVector3d*)  (r))->z = -((cVector3d*)  (r))->z;}
 /// <summary>
 /// Cross product r × a_vector, e.g. (1,0,0) × (0,1,0) = (0,0,1). a_result must not alias r or
 /// a_vector, because x is written before it is read again for y and z.
 /// </summary>
 internal static unsafe void
-bge( cVector3d*  r,  cVector3d*  a_vector,  cVector3d*  a_result)
+CrossVector( cVector3d*  r,  cVector3d*  a_vector,  cVector3d*  a_result)
 {((cVector3d*)  (a_result))->x = ((cVector3d*)  (r))->y * ((cVector3d*)  (a_vector))->z - ((cVector3d*)  (r))->z * ((cVector3d*)  (a_vector))->y;((cVector3d*)  (a_result))->y = -(((cVector3d*)  (r))->x * ((cVector3d*)  (a_vector))->z) + ((cVector3d*)  (r))->z * ((cVector3d*)  (a_vector))->x;((cVector3d*)  (a_result))->z = ((cVector3d*)  (r))->x * ((cVector3d*)  (a_vector))->y - ((cVector3d*)  (r))->y * ((cVector3d*)  (a_vector))->x;}
 /// <summary>
 /// Normalises in place, e.g. (3,0,4) has length 5 and becomes (0.6,0,0.8). A zero vector divides 0
 /// by 0, so every component becomes NaN; no exception is thrown.
 /// </summary>
 internal static unsafe void
-bgf( cVector3d*  r)
+NormalizeVector( cVector3d*  r)
 { double _length = (double)  sqrt( ((cVector3d*)  (r))->x * ((cVector3d*)  (r))->x + ((cVector3d*)  (r))->y * ((cVector3d*)  (r))->y + ((cVector3d*)  (r))->z * ((cVector3d*)  (r))->z);((cVector3d*)  (r))->x = ((cVector3d*)  (r))->x / _length;((cVector3d*)  (r))->y = ((cVector3d*)  (r))->y / _length;((cVector3d*)  (r))->z = ((cVector3d*)  (r))->z / _length;}
 /// <summary>
 /// The three vectors become columns of a row-major array. m[0..2] is row 0, holding the x of column
 /// 0, 1 and 2.
 /// </summary>
 internal static unsafe void
-bgg( cMatrix3d*  r,  cVector3d*  a_vectCol0,  cVector3d*  a_vectCol1,  cVector3d*  a_vectCol2)
+SetMatrixColumns( cMatrix3d*  r,  cVector3d*  a_vectCol0,  cVector3d*  a_vectCol1,  cVector3d*  a_vectCol2)
 {((cMatrix3d*)  (r))->m[0] = ((cVector3d*)  (a_vectCol0))->x;((cMatrix3d*)  (r))->m[1] = ((cVector3d*)  (a_vectCol1))->x;((cMatrix3d*)  (r))->m[2] = ((cVector3d*)  (a_vectCol2))->x;((cMatrix3d*)  (r))->m[3] = ((cVector3d*)  (a_vectCol0))->y;((cMatrix3d*)  (r))->m[4] = ((cVector3d*)  (a_vectCol1))->y;((cMatrix3d*)  (r))->m[5] = ((cVector3d*)  (a_vectCol2))->y;((cMatrix3d*)  (r))->m[6] = ((cVector3d*)  (a_vectCol0))->z;((cMatrix3d*)  (r))->m[7] = ((cVector3d*)  (a_vectCol1))->z;((cMatrix3d*)  (r))->m[8] = ((cVector3d*)  (a_vectCol2))->z;}
 /// <summary>
 /// Only angles in [0,90] or exactly 180 are kept. Negative values, values between 90 and 180
 /// exclusive, values above 180 and NaN all become 180. Example: 45 stays 45, 100 becomes 180.
 /// </summary>
 internal static unsafe void
-bgm( cLight*  r,  float*  a_value)
+SetSpotCutOffAngle( cLight*  r,  float*  a_value)
 {float _angle;if ((double)  (*a_value) < 0) {_angle = (float)  180d;}else { if ((double)  (*a_value) == 180) {_angle = (float)  180d;}else { if ((double)  (*a_value) >= 0 && (double)  (*a_value) <= 90) {_angle = (float)  (*a_value);}else {_angle = (float)  180d;}};}((cLight*)  (r))->m_spotCutOffAngle = (float)  (_angle);}
 internal static unsafe void
 bgp( std.kp*  r)
@@ -137,16 +137,16 @@ bgr( std.kq*  r)
 {aqh( (std._Iterator_base12*)  ((std._Iterator_base12*)  (std.kq*)  r));}
 [System.Runtime.CompilerServices.SpecialName]
 internal static unsafe cCollisionEvent*
-bgs( cCollisionEvent*  r,  cCollisionEvent*  t)
+AssignCollisionEvent( cCollisionEvent*  r,  cCollisionEvent*  t)
 {((cCollisionEvent*)  (r))->m_type = ((cCollisionEvent*)  (t))->m_type;((cCollisionEvent*)  (r))->m_index = ((cCollisionEvent*)  (t))->m_index;aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_globalPos),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_globalPos));aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localPos),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_localPos));aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localSurfaceNormal),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_localSurfaceNormal));aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localSurfaceTangent),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_localSurfaceTangent));((cCollisionEvent*)  (r))->m_distanceSignedFromRayOrig = ((cCollisionEvent*)  (t))->m_distanceSignedFromRayOrig;aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_normal),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_normal));return (cCollisionEvent*)  r;}
 internal static unsafe void
-bgt( cVector3d*  r,  cVector3d*  a_vector,  cVector3d*  a_result)
+AddVector( cVector3d*  r,  cVector3d*  a_vector,  cVector3d*  a_result)
 {((cVector3d*)  (a_result))->x = ((cVector3d*)  (r))->x + ((cVector3d*)  (a_vector))->x;((cVector3d*)  (a_result))->y = ((cVector3d*)  (r))->y + ((cVector3d*)  (a_vector))->y;((cVector3d*)  (a_result))->z = ((cVector3d*)  (r))->z + ((cVector3d*)  (a_vector))->z;}
 /// <summary>
 /// Scales r in place by the scalar.
 /// </summary>
 internal static unsafe void
-bgu( cVector3d*  r,  double*  a_scalar)
+ScaleVector( cVector3d*  r,  double*  a_scalar)
 {((cVector3d*)  (r))->x = (double)  (*a_scalar) * ((cVector3d*)  (r))->x;((cVector3d*)  (r))->y = (double)  (*a_scalar) * ((cVector3d*)  (r))->y;((cVector3d*)  (r))->z = (double)  (*a_scalar) * ((cVector3d*)  (r))->z;}
 /// <summary>
 /// 0.01745329252 is π/180, so 45 degrees gives about 1.0. Near 90 degrees the result grows without
@@ -156,68 +156,68 @@ internal static unsafe double
 cTanDeg( double*  a_angleDeg)
 {double ___result = (double)  tan( (double)  (*a_angleDeg) * 0.01745329252);return (double)  ___result;}
 internal static unsafe byte*
-bgw( cImageLoader*  r)
+GetImageData( cImageLoader*  r)
 {byte* ___result = (byte*)  (((cImageLoader*)  (r))->m_image);return (byte*)  ___result;}
 internal static unsafe uint
-bgx( cImageLoader*  r)
+GetImageWidth( cImageLoader*  r)
 {uint ___result = (uint)  ((cImageLoader*)  (r))->m_width;return (uint)  ___result;}
 internal static unsafe uint
-bgy( cImageLoader*  r)
+GetImageHeight( cImageLoader*  r)
 {uint ___result = (uint)  ((cImageLoader*)  (r))->m_height;return (uint)  ___result;}
 /// <summary>
 /// Resets a collision record. The distance starts at 9999999.0 so that any real hit compares as
 /// nearer.
 /// </summary>
 internal static unsafe void
-bgz( cCollisionEvent*  r)
+ClearCollisionEvent( cCollisionEvent*  r)
 {((cCollisionEvent*)  (r))->m_type = (int)  (0);((cCollisionEvent*)  (r))->m_index = (int)  (0);avv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_globalPos));avv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localPos));avv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localSurfaceNormal));avv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localSurfaceTangent));((cCollisionEvent*)  (r))->m_distanceSignedFromRayOrig = (double)  9999999.0;}
 /// <summary>
 /// Clears the nearest-collision record and then empties the list of nearest collisions.
 /// </summary>
 internal static unsafe void
-bha( cCollisionRecorder*  r)
-{bgz( (cCollisionEvent*)  ((cCollisionEvent*)  &((cCollisionRecorder*)  (r))->m_nearestCollision));bhx( (std.gk*)  &((cCollisionRecorder*)  (r))->m_nearestCollisions);}
+ClearCollisionRecorder( cCollisionRecorder*  r)
+{ClearCollisionEvent( (cCollisionEvent*)  ((cCollisionEvent*)  &((cCollisionRecorder*)  (r))->m_nearestCollision));bhx( (std.gk*)  &((cCollisionRecorder*)  (r))->m_nearestCollisions);}
 internal static unsafe uint
-bhb( cGenericObject*  r)
+GetChildCount( cGenericObject*  r)
 {uint ___result = (uint)  ObjectListSize( (std.gm*)  &((cGenericObject*)  (r))->m_children);return (uint)  ___result;}
 /// <summary>
 /// An id of -1 and an all-zero plane equation mark an unused clipping plane.
 /// </summary>
 internal static unsafe cClippingPlane*
-bhc( cClippingPlane*  r)
+InitClippingPlane( cClippingPlane*  r)
 {((cClippingPlane*)  (r))->m_id = (int)  (-1);((cClippingPlane*)  (r))->m_d = (double)  0.0;((cClippingPlane*)  (r))->m_c = (double)  0.0;((cClippingPlane*)  (r))->m_b = (double)  0.0;((cClippingPlane*)  (r))->m_a = (double)  0.0;return (cClippingPlane*)  r;}
 internal static unsafe cWorld*
-bhe( cCamera*  r)
+GetCameraWorld( cCamera*  r)
 {cWorld* ___result = (cWorld*)  (((cCamera*)  (r))->m_world);return (cWorld*)  ___result;}
 internal static unsafe void
-bhh( cLight*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  a_directionalLight)
+SetDirectionalLight( cLight*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  a_directionalLight)
 {((cLight*)  (r))->m_directionalLight = (bool)  (a_directionalLight);}
 internal static unsafe void
-bhi( cLight*  r,  bool*  a_enabled)
+SetLightEnabled( cLight*  r,  bool*  a_enabled)
 {((cLight*)  (r))->m_enabled = (bool)  (*a_enabled);}
 /// <summary>
 /// The field of view is clamped to [0, 180] degrees. NaN passes through unchanged, because both
-/// comparisons in bik are false.
+/// comparisons in Clamp are false.
 /// </summary>
 internal static unsafe void
-bhl( cCamera*  r,  double  a_fieldViewAngle)
-{((cCamera*)  (r))->m_fieldViewAngle = (double)  bik( (double)  a_fieldViewAngle, (double)  0.0, (double)  180.0);}
+SetFieldViewAngle( cCamera*  r,  double  a_fieldViewAngle)
+{((cCamera*)  (r))->m_fieldViewAngle = (double)  Clamp( (double)  a_fieldViewAngle, (double)  0.0, (double)  180.0);}
 /// <summary>
 /// The focal length is floored at 1e-9, so it is never zero or negative afterwards. The return
 /// value is always 0.
 /// </summary>
 internal static unsafe int
-bhm( cCamera*  r,  double  a_stereoFocalLength)
+SetStereoFocalLength( cCamera*  r,  double  a_stereoFocalLength)
 {((cCamera*)  (r))->m_stereoFocalLength = (double)  a_stereoFocalLength;if ((double)  (((cCamera*)  (r))->m_stereoFocalLength) < 1E-09) {((cCamera*)  (r))->m_stereoFocalLength = (double)  1E-09;}int ___result = (int)  ((int)  0);return (int)  ___result;}
 internal static unsafe int
-bhn( cCamera*  r,  double  a_stereoEyeSeparation)
+SetStereoEyeSeparation( cCamera*  r,  double  a_stereoEyeSeparation)
 {((cCamera*)  (r))->m_stereoEyeSeparation = (double)  a_stereoEyeSeparation;int ___result = (int)  ((int)  0);return (int)  ___result;}
 /// <summary>
 /// Both distances change only when 0 &lt; near &lt; far. Any other pair leaves the previous values
 /// in place without reporting it.
 /// </summary>
 internal static unsafe void
-bho( cCamera*  r,  double  a_distanceNear,  double  a_distanceFar)
+SetNearFarDistances( cCamera*  r,  double  a_distanceNear,  double  a_distanceFar)
 {if ((double)  (a_distanceNear) > 0 && (double)  (a_distanceFar) > 0 && (double)  (a_distanceFar) > a_distanceNear) {((cCamera*)  (r))->m_distanceNear = (double)  a_distanceNear;((cCamera*)  (r))->m_distanceFar = (double)  a_distanceFar;}}
 /// <summary>
 /// Copies the current frame into the image. A null image is ignored. The image is resized first if
@@ -225,17 +225,17 @@ bho( cCamera*  r,  double  a_distanceNear,  double  a_distanceFar)
 /// lower-left corner and takes 4 bytes per pixel, e.g. 640×480 gives 1,228,800 bytes.
 /// </summary>
 internal static unsafe void
-bhr( cCamera*  r,  cImageLoader*  a_image)
-{if ((cImageLoader*)  a_image == (cImageLoader*)  (0)) {return;}if (((cCamera*)  (r))->m_viewportWidth != (int)  (bgx( a_image)) || ((cCamera*)  (r))->m_viewportHeight != (int)  (bgy( a_image))) {bun( a_image,  (uint)  ((cCamera*)  (r))->m_viewportWidth,  (uint)  ((cCamera*)  (r))->m_viewportHeight);}glReadPixels( (int)  (0),  (int)  (0),  ((cCamera*)  (r))->m_viewportWidth, ((cCamera*)  (r))->m_viewportHeight,  (uint)  (6408),  (uint)  (5121),  (void*)  bgw( a_image));}
+CopyFrameToImage( cCamera*  r,  cImageLoader*  a_image)
+{if ((cImageLoader*)  a_image == (cImageLoader*)  (0)) {return;}if (((cCamera*)  (r))->m_viewportWidth != (int)  (GetImageWidth( a_image)) || ((cCamera*)  (r))->m_viewportHeight != (int)  (GetImageHeight( a_image))) {bun( a_image,  (uint)  ((cCamera*)  (r))->m_viewportWidth,  (uint)  ((cCamera*)  (r))->m_viewportHeight);}glReadPixels( (int)  (0),  (int)  (0),  ((cCamera*)  (r))->m_viewportWidth, ((cCamera*)  (r))->m_viewportHeight,  (uint)  (6408),  (uint)  (5121),  (void*)  GetImageData( a_image));}
 internal static unsafe void
-bhs( cCamera*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  enable)
+SetUseClippingPlanes( cCamera*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  enable)
 {((cCamera*)  (r))->m_useClippingPlanes = (bool)  (enable);}
 /// <summary>
 /// Indices of 6 or more are ignored. A null peqn only changes the enabled flag. Otherwise 32 bytes,
 /// four doubles, are copied into the stored plane equation.
 /// </summary>
 internal static unsafe void
-bhw( cCamera*  r,  uint*  index,  int*  enable,  double*  peqn)
+EnableClippingPlane( cCamera*  r,  uint*  index,  int*  enable,  double*  peqn)
 {if ((uint)  (*index) >= 6) {return;}((cCamera*)  (r))->m_clippingPlaneList[*index].m_enabled = (int)  (*enable);if ((double*)  peqn != (double*)  (0)) {memcpy( (void*)  ((byte*)  ((cCamera*)  (r))->m_clippingPlaneList[*index].m_equationOfPlane), (void*)  ((byte*)  peqn), 32);}}
 internal static unsafe void
 bhy( std.gq*  r)
@@ -269,7 +269,7 @@ atz( std.gx*  r)
 /// below a_low return a_low and all others return a_high.
 /// </summary>
 internal static double
-bik( double  a_value,  double  a_low,  double  a_high)
+Clamp( double  a_value,  double  a_low,  double  a_high)
 {double _clamped;if ((double)  (a_value) < (double)  (a_low)) {_clamped = (double)  (a_low);} else {double _upper;if ((double)  (a_value) > (double)  (a_high)) {_upper = (double)  (a_high);} else {_upper = (double)  (a_value);}_clamped = (double)  (_upper);}double ___result_s = (double)  (_clamped);
 return (double)  ___result_s;}
 internal static unsafe cCollisionEvent*
@@ -337,7 +337,7 @@ return (std.lr*)  ___result_s;}
 /// Alpha is always set to 1.0. Only red, green and blue come from the caller.
 /// </summary>
 internal static unsafe void
-bji( cWorld*  r,  float  a_red,  float  a_green,  float  a_blue)
+SetAmbientLight( cWorld*  r,  float  a_red,  float  a_green,  float  a_blue)
 {atj( (cColorf*)  ((cColorf*)  &((cWorld*)  (r))->m_ambientLight), a_red, a_green, a_blue, 1.0f);}
 internal static unsafe void
 bjl( std.ls*  r)
@@ -369,14 +369,14 @@ return (std.lu*)  ___result_s;}
 /// first, because the uint cast would turn -1 into a large value.
 /// </summary>
 internal static unsafe cLight*
-bjt( cWorld*  r,  int  index)
+GetLight( cWorld*  r,  int  index)
 {cLight* ___result;if (index < 0 || (uint)  (index) >= LightListSize( (std.lv*)  (&((cWorld*)  (r))->m_lightList))) {___result = (cLight*)  (0);} else {___result = (cLight*)  (((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}return (cLight*)  ___result;}
 /// <summary>
 /// The current model-view matrix is read into m_viewMatrix after lighting, depth testing and colour
 /// material are enabled, and before the lights are set up.
 /// </summary>
 internal static unsafe void
-bju( cWorld*  r,  int  a_renderMode)
+RenderWorld( cWorld*  r,  int  a_renderMode)
 {glEnable( (uint)  (2896));glEnable( (uint)  (2929));glEnable( (uint)  (2903));glColorMaterial( (uint)  (1032),  (uint)  (5634));glGetDoublev( (uint)  (2982), (double*)  ((double*)  &((cWorld*)  (r))->m_viewMatrix));if ((bool)  (((cWorld*)  (r))->m_useFog)) {glEnable( (uint)  (2912));}{for (uint index = (uint)  (0); (uint)  (index) < LightListSize( (std.lv*)  (&((cWorld*)  (r))->m_lightList)); ++index) {bgn( ((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}};}
 /// <summary>
 /// m_initialized acts as a re-entrancy guard. A nested call made while ayv is running returns at
