@@ -139,21 +139,18 @@ internal unsafe partial class Module1
 
     internal static unsafe uint GetImageFormat(cImageLoader* r)
     {
-        uint format = (uint)(*(int*)((byte*)r + 268));
-        return format;
+        return (uint)(*(int*)((byte*)r + 268));
     }
 
     internal static unsafe uint GetImageLoadedFlag(cImageLoader* r)
     {
-        uint loaded = *((byte*)r + 280);
-        return loaded;
+        return *((byte*)r + 280);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LoadGenericTextureFromFile(cGenericTexture* r, sbyte* a_fileName)
     {
-        bool result = false;
-        return result;
+        return false;
     }
 
     internal static unsafe void GenericTextureRender(cGenericTexture* r)
@@ -188,8 +185,7 @@ internal unsafe partial class Module1
     {
         // The image loader sits inside the texture at offset 4, and UploadTexture reads from the
         // same place.
-        bool result = buo((cImageLoader*)((byte*)r + 4), a_fileName);
-        return result;
+        return buo((cImageLoader*)((byte*)r + 4), a_fileName);
     }
 
     internal static unsafe void UploadTexture(cTexture2D* r)
@@ -255,8 +251,7 @@ internal unsafe partial class Module1
     internal static unsafe bool SetDeviceCallback(cGenericDevice* r, cCallback* a_callback)
     {
         *(cCallback**)((byte*)r + 8) = a_callback;
-        bool result = true;
-        return result;
+        return true;
     }
 
     internal static unsafe cCollisionEvent* InitCollisionEvent(cCollisionEvent* r)
@@ -318,37 +313,31 @@ internal unsafe partial class Module1
 
     internal static unsafe uint GetTgaHeight(cFileLoaderTGA* r)
     {
-        uint value = (uint)(*(int*)((byte*)r + 12));
-        return value;
+        return (uint)(*(int*)((byte*)r + 12));
     }
 
     internal static unsafe uint GetTgaImageSize(cFileLoaderTGA* r)
     {
-        uint value = (uint)(*(int*)((byte*)r + 20));
-        return value;
+        return (uint)(*(int*)((byte*)r + 20));
     }
 
     internal static unsafe uint GetTgaBitsPerPixel(cFileLoaderTGA* r)
     {
-        uint value = (uint)(*(int*)((byte*)r + 16));
-        return value;
+        return (uint)(*(int*)((byte*)r + 16));
     }
 
     internal static unsafe uint GetTgaWidth(cFileLoaderTGA* r)
     {
-        uint value = (uint)(*(int*)((byte*)r + 8));
-        return value;
+        return (uint)(*(int*)((byte*)r + 8));
     }
 
     internal static unsafe byte* GetTgaImageData(cFileLoaderTGA* r)
     {
-        byte* data = *(byte**)((byte*)r + 4);
-        return data;
+        return *(byte**)((byte*)r + 4);
     }
 
     internal static unsafe LImageType GetTgaImageType(cFileLoaderTGA* r)
     {
-        LImageType type = (LImageType)(*(int*)((byte*)r + 24));
-        return type;
+        return (LImageType)(*(int*)((byte*)r + 24));
     }
 }
