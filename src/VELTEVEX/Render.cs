@@ -12,10 +12,9 @@ namespace VELTEVEX
         
         public Render(Bitmap bmp, List<Object3D> Scene, Camera Camera, string Projection, double Distance, string Type, bool EdgedFaces)
         {
-            List<Plosk> Plosks = new List<Plosk>();
             //Для каждого мат обьекта считаю плоскость которую он представляет и добавляю в список
 
-            Plosks = ListPlosk(Scene, Camera, Projection, Distance);
+            List<Plosk> Plosks = ListPlosk(Scene, Camera, Projection, Distance);
 
             // Type names are matched exactly. Any other value leaves bit null.
             if (Type == "Wireframe")
@@ -56,7 +55,6 @@ namespace VELTEVEX
 
         public Bitmap Wireframe(Bitmap bmp, List<Plosk> ListPlosk)
         {
-            Projection Projection = new Projection();
             Graphics g = Graphics.FromImage(bmp);
             Pen pen = new Pen(Color.Blue);
             int xy05 = bmp.Width / 2;
@@ -97,16 +95,16 @@ namespace VELTEVEX
             int ymin = Math.Max(min_Y(ListPlosk), -xy06);
             int ymax = Math.Min(max_Y(ListPlosk), bmp.Height - 1 - xy06);
 
-            int Weight = ymax - ymin;
+            int Height = ymax - ymin;
             int Width = xmax - xmin;
-            List<BitmapPixel> List_Bitmap_Pixel = new List<BitmapPixel>();
+            List<BitmapPixel> List_Bitmap_Pixel;
             List<P_pixel> P_pixels = new List<P_pixel>();
             List<int> P_pixel_Prov_Numerporator = new List<int>();
             // Bounds are inclusive, so every pixel of the scene's bounding box is tested against
             // every face. P_pixel_Prov_Numerporator is reused across pixels and cleared after each
             // one, so P_pixel must keep its own copy of the list; if it only stores the reference,
             // every pixel ends up with an empty list.
-            for (int i = 0; i <= Weight; i++)
+            for (int i = 0; i <= Height; i++)
                 for (int j = 0; j <= Width; j++)
                 {
                     for (int k = 0; k < ListPlosk.Count; k++)
@@ -221,10 +219,9 @@ namespace VELTEVEX
         private Color RGB1(Color a, Color b, int Opacity)
         {
             int c = 100 - Opacity;
-            Color Temporary = Color.FromArgb(c * (b.R - a.R) / 100 + a.R, c * (b.G - a.G) / 100 + a.G, c * (b.B - a.B) / 100 + a.B);
-            return Temporary;
+            return Color.FromArgb(c * (b.R - a.R) / 100 + a.R, c * (b.G - a.G) / 100 + a.G, c * (b.B - a.B) / 100 + a.B);
         }
-        private Color RGB(List<Plosk> Scene, P_pixel P_Pixels, int[] ind, Bitmap bmp, bool EdgedFaces)
+        private Color RGB(List<Plosk> ListPlosk, P_pixel P_Pixel, int[] ind, Bitmap bmp, bool EdgedFaces)
         {
             int x05 = bmp.Width / 2;
             int y05 = bmp.Height / 2;
@@ -233,18 +230,18 @@ namespace VELTEVEX
             // Walks the depth order from the nearest face and collects colours while the faces are
             // translucent. The first fully opaque face stops the walk and becomes the bottom
             // layer.
-            while (k < ind.Length && Scene[P_Pixels.PloskNumb[ind[k]]].Opacity < 100)
+            while (k < ind.Length && ListPlosk[P_Pixel.PloskNumb[ind[k]]].Opacity < 100)
             {
                 if (EdgedFaces)
                 {
-                    if (proverka(P_Pixels.Point.X, P_Pixels.Point.Y, Scene[P_Pixels.PloskNumb[ind[k]]].Point, Scene[P_Pixels.PloskNumb[ind[k]]].Point.Length - 1))
+                    if (proverka(P_Pixel.Point.X, P_Pixel.Point.Y, ListPlosk[P_Pixel.PloskNumb[ind[k]]].Point, ListPlosk[P_Pixel.PloskNumb[ind[k]]].Point.Length - 1))
                         TemporaryC.Add(Color.Black);
                     else
-                        TemporaryC.Add(Scene[P_Pixels.PloskNumb[ind[k]]].Color);
+                        TemporaryC.Add(ListPlosk[P_Pixel.PloskNumb[ind[k]]].Color);
                 }
                 else
                 {
-                    TemporaryC.Add(Scene[P_Pixels.PloskNumb[ind[k]]].Color);
+                    TemporaryC.Add(ListPlosk[P_Pixel.PloskNumb[ind[k]]].Color);
                 }
                 k++;
             }
@@ -252,24 +249,23 @@ namespace VELTEVEX
             // the bottom layer. Otherwise the opaque face found at ind[k] is the bottom layer.
             if (TemporaryC.Count == ind.Length)
             {
-                TemporaryC.Add(bmp.GetPixel(P_Pixels.Point.X + x05, P_Pixels.Point.Y + y05));
+                TemporaryC.Add(bmp.GetPixel(P_Pixel.Point.X + x05, P_Pixel.Point.Y + y05));
             }
             else
             {
                 if (EdgedFaces)
                 {
-                    if (proverka(P_Pixels.Point.X, P_Pixels.Point.Y, Scene[P_Pixels.PloskNumb[ind[k]]].Point, Scene[P_Pixels.PloskNumb[ind[k]]].Point.Length - 1))
+                    if (proverka(P_Pixel.Point.X, P_Pixel.Point.Y, ListPlosk[P_Pixel.PloskNumb[ind[k]]].Point, ListPlosk[P_Pixel.PloskNumb[ind[k]]].Point.Length - 1))
                         TemporaryC.Add(Color.Black);
                     else
-                        TemporaryC.Add(Scene[P_Pixels.PloskNumb[ind[k]]].Color);
+                        TemporaryC.Add(ListPlosk[P_Pixel.PloskNumb[ind[k]]].Color);
                 }
                 else
                 {
-                    TemporaryC.Add(Scene[P_Pixels.PloskNumb[ind[k]]].Color);
+                    TemporaryC.Add(ListPlosk[P_Pixel.PloskNumb[ind[k]]].Color);
                 }
             }
-            Color TemporaryC_2;
-            TemporaryC_2 = new Color();
+            Color TemporaryC_2 = new Color();
             // Blends from the bottom upward. Each layer is mixed over the result below it using
             // its own face's opacity, and the result is written back so the next layer up blends
             // over it. A black edge layer replaces everything beneath it rather than blending.
@@ -278,7 +274,7 @@ namespace VELTEVEX
                 if (TemporaryC[TemporaryC.Count - 2 - i] == Color.Black)
                     TemporaryC_2 = Color.Black;
                 else
-                    TemporaryC_2 = RGB1(TemporaryC[TemporaryC.Count - 2 - i], TemporaryC[TemporaryC.Count - 1 - i], Scene[P_Pixels.PloskNumb[ind[TemporaryC.Count - 2 - i]]].Opacity);
+                    TemporaryC_2 = RGB1(TemporaryC[TemporaryC.Count - 2 - i], TemporaryC[TemporaryC.Count - 1 - i], ListPlosk[P_Pixel.PloskNumb[ind[TemporaryC.Count - 2 - i]]].Opacity);
                 TemporaryC[TemporaryC.Count - 2 - i] = TemporaryC_2;
             }
             return TemporaryC_2;
