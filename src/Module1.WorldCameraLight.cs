@@ -93,38 +93,38 @@ bfx( cInteractionEvent*  _Arg)
 /// </summary>
 internal static unsafe void
 CopyVectorTo( cVector3d*  r,  cVector3d*  a_destination)
-{((cVector3d*)  (a_destination))->x = ((cVector3d*)  (r))->x;((cVector3d*)  (a_destination))->y = ((cVector3d*)  (r))->y;((cVector3d*)  (a_destination))->z = ((cVector3d*)  (r))->z;}
+{a_destination->x = r->x;a_destination->y = r->y;a_destination->z = r->z;}
 internal static unsafe void
 NegateVector( cVector3d*  r)
-{((cVector3d*)  (r))->x = -((cVector3d*)  (r))->x;((cVector3d*)  (r))->y = -((cVector3d*)  (r))->y;((cVector3d*)  (r))->z = -((cVector3d*)  (r))->z;}
+{r->x = -r->x;r->y = -r->y;r->z = -r->z;}
 /// <summary>
 /// Cross product r × a_vector, e.g. (1,0,0) × (0,1,0) = (0,0,1). a_result must not alias r or
 /// a_vector, because x is written before it is read again for y and z.
 /// </summary>
 internal static unsafe void
 CrossVector( cVector3d*  r,  cVector3d*  a_vector,  cVector3d*  a_result)
-{((cVector3d*)  (a_result))->x = ((cVector3d*)  (r))->y * ((cVector3d*)  (a_vector))->z - ((cVector3d*)  (r))->z * ((cVector3d*)  (a_vector))->y;((cVector3d*)  (a_result))->y = -(((cVector3d*)  (r))->x * ((cVector3d*)  (a_vector))->z) + ((cVector3d*)  (r))->z * ((cVector3d*)  (a_vector))->x;((cVector3d*)  (a_result))->z = ((cVector3d*)  (r))->x * ((cVector3d*)  (a_vector))->y - ((cVector3d*)  (r))->y * ((cVector3d*)  (a_vector))->x;}
+{a_result->x = r->y * a_vector->z - r->z * a_vector->y;a_result->y = -(r->x * a_vector->z) + r->z * a_vector->x;a_result->z = r->x * a_vector->y - r->y * a_vector->x;}
 /// <summary>
 /// Normalises in place, e.g. (3,0,4) has length 5 and becomes (0.6,0,0.8). A zero vector divides 0
 /// by 0, so every component becomes NaN; no exception is thrown.
 /// </summary>
 internal static unsafe void
 NormalizeVector( cVector3d*  r)
-{ double _length = (double)  sqrt( ((cVector3d*)  (r))->x * ((cVector3d*)  (r))->x + ((cVector3d*)  (r))->y * ((cVector3d*)  (r))->y + ((cVector3d*)  (r))->z * ((cVector3d*)  (r))->z);((cVector3d*)  (r))->x = ((cVector3d*)  (r))->x / _length;((cVector3d*)  (r))->y = ((cVector3d*)  (r))->y / _length;((cVector3d*)  (r))->z = ((cVector3d*)  (r))->z / _length;}
+{double _length = sqrt( r->x * r->x + r->y * r->y + r->z * r->z);r->x = r->x / _length;r->y = r->y / _length;r->z = r->z / _length;}
 /// <summary>
 /// The three vectors become columns of a row-major array. m[0..2] is row 0, holding the x of column
 /// 0, 1 and 2.
 /// </summary>
 internal static unsafe void
 SetMatrixColumns( cMatrix3d*  r,  cVector3d*  a_vectCol0,  cVector3d*  a_vectCol1,  cVector3d*  a_vectCol2)
-{((cMatrix3d*)  (r))->m[0] = ((cVector3d*)  (a_vectCol0))->x;((cMatrix3d*)  (r))->m[1] = ((cVector3d*)  (a_vectCol1))->x;((cMatrix3d*)  (r))->m[2] = ((cVector3d*)  (a_vectCol2))->x;((cMatrix3d*)  (r))->m[3] = ((cVector3d*)  (a_vectCol0))->y;((cMatrix3d*)  (r))->m[4] = ((cVector3d*)  (a_vectCol1))->y;((cMatrix3d*)  (r))->m[5] = ((cVector3d*)  (a_vectCol2))->y;((cMatrix3d*)  (r))->m[6] = ((cVector3d*)  (a_vectCol0))->z;((cMatrix3d*)  (r))->m[7] = ((cVector3d*)  (a_vectCol1))->z;((cMatrix3d*)  (r))->m[8] = ((cVector3d*)  (a_vectCol2))->z;}
+{r->m[0] = a_vectCol0->x;r->m[1] = a_vectCol1->x;r->m[2] = a_vectCol2->x;r->m[3] = a_vectCol0->y;r->m[4] = a_vectCol1->y;r->m[5] = a_vectCol2->y;r->m[6] = a_vectCol0->z;r->m[7] = a_vectCol1->z;r->m[8] = a_vectCol2->z;}
 /// <summary>
 /// Only angles in [0,90] or exactly 180 are kept. Negative values, values between 90 and 180
 /// exclusive, values above 180 and NaN all become 180. Example: 45 stays 45, 100 becomes 180.
 /// </summary>
 internal static unsafe void
 SetSpotCutOffAngle( cLight*  r,  float*  a_value)
-{float _angle;if ((double)  (*a_value) < 0) {_angle = (float)  180d;}else { if ((double)  (*a_value) == 180) {_angle = (float)  180d;}else { if ((double)  (*a_value) >= 0 && (double)  (*a_value) <= 90) {_angle = (float)  (*a_value);}else {_angle = (float)  180d;}};}((cLight*)  (r))->m_spotCutOffAngle = (float)  (_angle);}
+{float _angle;if (*a_value < 0) {_angle = 180f;}else { if (*a_value == 180) {_angle = 180f;}else { if (*a_value >= 0 && *a_value <= 90) {_angle = *a_value;}else {_angle = 180f;}};}r->m_spotCutOffAngle = _angle;}
 internal static unsafe void
 bgp( std.kp*  r)
 {bgr( (std.kq*)  ((std.kq*)  r));}
@@ -141,29 +141,29 @@ AssignCollisionEvent( cCollisionEvent*  r,  cCollisionEvent*  t)
 {((cCollisionEvent*)  (r))->m_type = ((cCollisionEvent*)  (t))->m_type;((cCollisionEvent*)  (r))->m_index = ((cCollisionEvent*)  (t))->m_index;aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_globalPos),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_globalPos));aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localPos),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_localPos));aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localSurfaceNormal),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_localSurfaceNormal));aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_localSurfaceTangent),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_localSurfaceTangent));((cCollisionEvent*)  (r))->m_distanceSignedFromRayOrig = ((cCollisionEvent*)  (t))->m_distanceSignedFromRayOrig;aqv( (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (r))->m_normal),  (cVector3d*)  ((cVector3d*)  &((cCollisionEvent*)  (t))->m_normal));return (cCollisionEvent*)  r;}
 internal static unsafe void
 AddVector( cVector3d*  r,  cVector3d*  a_vector,  cVector3d*  a_result)
-{((cVector3d*)  (a_result))->x = ((cVector3d*)  (r))->x + ((cVector3d*)  (a_vector))->x;((cVector3d*)  (a_result))->y = ((cVector3d*)  (r))->y + ((cVector3d*)  (a_vector))->y;((cVector3d*)  (a_result))->z = ((cVector3d*)  (r))->z + ((cVector3d*)  (a_vector))->z;}
+{a_result->x = r->x + a_vector->x;a_result->y = r->y + a_vector->y;a_result->z = r->z + a_vector->z;}
 /// <summary>
 /// Scales r in place by the scalar.
 /// </summary>
 internal static unsafe void
 ScaleVector( cVector3d*  r,  double*  a_scalar)
-{((cVector3d*)  (r))->x = (double)  (*a_scalar) * ((cVector3d*)  (r))->x;((cVector3d*)  (r))->y = (double)  (*a_scalar) * ((cVector3d*)  (r))->y;((cVector3d*)  (r))->z = (double)  (*a_scalar) * ((cVector3d*)  (r))->z;}
+{r->x = *a_scalar * r->x;r->y = *a_scalar * r->y;r->z = *a_scalar * r->z;}
 /// <summary>
 /// 0.01745329252 is π/180, so 45 degrees gives about 1.0. Near 90 degrees the result grows without
 /// bound.
 /// </summary>
 internal static unsafe double
 cTanDeg( double*  a_angleDeg)
-{double ___result = (double)  tan( (double)  (*a_angleDeg) * 0.01745329252);return (double)  ___result;}
+{return tan( *a_angleDeg * 0.01745329252);}
 internal static unsafe byte*
 GetImageData( cImageLoader*  r)
-{byte* ___result = (byte*)  (((cImageLoader*)  (r))->m_image);return (byte*)  ___result;}
+{return (byte*)  r->m_image;}
 internal static unsafe uint
 GetImageWidth( cImageLoader*  r)
-{uint ___result = (uint)  ((cImageLoader*)  (r))->m_width;return (uint)  ___result;}
+{return (uint)  r->m_width;}
 internal static unsafe uint
 GetImageHeight( cImageLoader*  r)
-{uint ___result = (uint)  ((cImageLoader*)  (r))->m_height;return (uint)  ___result;}
+{return (uint)  r->m_height;}
 /// <summary>
 /// Resets a collision record. The distance starts at 9999999.0 so that any real hit compares as
 /// nearer.
@@ -179,7 +179,7 @@ ClearCollisionRecorder( cCollisionRecorder*  r)
 {ClearCollisionEvent( (cCollisionEvent*)  ((cCollisionEvent*)  &((cCollisionRecorder*)  (r))->m_nearestCollision));bhx( (std.gk*)  &((cCollisionRecorder*)  (r))->m_nearestCollisions);}
 internal static unsafe uint
 GetChildCount( cGenericObject*  r)
-{uint ___result = (uint)  ObjectListSize( (std.gm*)  &((cGenericObject*)  (r))->m_children);return (uint)  ___result;}
+{return ObjectListSize( (std.gm*)  &r->m_children);}
 /// <summary>
 /// An id of -1 and an all-zero plane equation mark an unused clipping plane.
 /// </summary>
@@ -188,37 +188,37 @@ InitClippingPlane( cClippingPlane*  r)
 {((cClippingPlane*)  (r))->m_id = (int)  (-1);((cClippingPlane*)  (r))->m_d = (double)  0.0;((cClippingPlane*)  (r))->m_c = (double)  0.0;((cClippingPlane*)  (r))->m_b = (double)  0.0;((cClippingPlane*)  (r))->m_a = (double)  0.0;return (cClippingPlane*)  r;}
 internal static unsafe cWorld*
 GetCameraWorld( cCamera*  r)
-{cWorld* ___result = (cWorld*)  (((cCamera*)  (r))->m_world);return (cWorld*)  ___result;}
+{return (cWorld*)  r->m_world;}
 internal static unsafe void
 SetDirectionalLight( cLight*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  a_directionalLight)
-{((cLight*)  (r))->m_directionalLight = (bool)  (a_directionalLight);}
+{r->m_directionalLight = a_directionalLight;}
 internal static unsafe void
 SetLightEnabled( cLight*  r,  bool*  a_enabled)
-{((cLight*)  (r))->m_enabled = (bool)  (*a_enabled);}
+{r->m_enabled = *a_enabled;}
 /// <summary>
 /// The field of view is clamped to [0, 180] degrees. NaN passes through unchanged, because both
 /// comparisons in Clamp are false.
 /// </summary>
 internal static unsafe void
 SetFieldViewAngle( cCamera*  r,  double  a_fieldViewAngle)
-{((cCamera*)  (r))->m_fieldViewAngle = (double)  Clamp( (double)  a_fieldViewAngle, (double)  0.0, (double)  180.0);}
+{r->m_fieldViewAngle = Clamp( a_fieldViewAngle, 0.0, 180.0);}
 /// <summary>
 /// The focal length is floored at 1e-9, so it is never zero or negative afterwards. The return
 /// value is always 0.
 /// </summary>
 internal static unsafe int
 SetStereoFocalLength( cCamera*  r,  double  a_stereoFocalLength)
-{((cCamera*)  (r))->m_stereoFocalLength = (double)  a_stereoFocalLength;if ((double)  (((cCamera*)  (r))->m_stereoFocalLength) < 1E-09) {((cCamera*)  (r))->m_stereoFocalLength = (double)  1E-09;}int ___result = (int)  ((int)  0);return (int)  ___result;}
+{r->m_stereoFocalLength = a_stereoFocalLength;if (r->m_stereoFocalLength < 1E-09) {r->m_stereoFocalLength = 1E-09;}return 0;}
 internal static unsafe int
 SetStereoEyeSeparation( cCamera*  r,  double  a_stereoEyeSeparation)
-{((cCamera*)  (r))->m_stereoEyeSeparation = (double)  a_stereoEyeSeparation;int ___result = (int)  ((int)  0);return (int)  ___result;}
+{r->m_stereoEyeSeparation = a_stereoEyeSeparation;return 0;}
 /// <summary>
 /// Both distances change only when 0 &lt; near &lt; far. Any other pair leaves the previous values
 /// in place without reporting it.
 /// </summary>
 internal static unsafe void
 SetNearFarDistances( cCamera*  r,  double  a_distanceNear,  double  a_distanceFar)
-{if ((double)  (a_distanceNear) > 0 && (double)  (a_distanceFar) > 0 && (double)  (a_distanceFar) > a_distanceNear) {((cCamera*)  (r))->m_distanceNear = (double)  a_distanceNear;((cCamera*)  (r))->m_distanceFar = (double)  a_distanceFar;}}
+{if (a_distanceNear > 0 && a_distanceFar > 0 && a_distanceFar > a_distanceNear) {r->m_distanceNear = a_distanceNear;r->m_distanceFar = a_distanceFar;}}
 /// <summary>
 /// Copies the current frame into the image. A null image is ignored. The image is resized first if
 /// its size differs from the viewport, so the read never overruns it. The read starts at the
@@ -226,17 +226,17 @@ SetNearFarDistances( cCamera*  r,  double  a_distanceNear,  double  a_distanceFa
 /// </summary>
 internal static unsafe void
 CopyFrameToImage( cCamera*  r,  cImageLoader*  a_image)
-{if ((cImageLoader*)  a_image == (cImageLoader*)  (0)) {return;}if (((cCamera*)  (r))->m_viewportWidth != (int)  (GetImageWidth( a_image)) || ((cCamera*)  (r))->m_viewportHeight != (int)  (GetImageHeight( a_image))) {bun( a_image,  (uint)  ((cCamera*)  (r))->m_viewportWidth,  (uint)  ((cCamera*)  (r))->m_viewportHeight);}glReadPixels( (int)  (0),  (int)  (0),  ((cCamera*)  (r))->m_viewportWidth, ((cCamera*)  (r))->m_viewportHeight,  (uint)  (6408),  (uint)  (5121),  (void*)  GetImageData( a_image));}
+{if (a_image == null) {return;}if (r->m_viewportWidth != (int)  GetImageWidth( a_image) || r->m_viewportHeight != (int)  GetImageHeight( a_image)) {bun( a_image,  (uint)  r->m_viewportWidth,  (uint)  r->m_viewportHeight);}glReadPixels( 0,  0,  r->m_viewportWidth, r->m_viewportHeight,  (uint)  (6408),  (uint)  (5121),  (void*)  GetImageData( a_image));}
 internal static unsafe void
 SetUseClippingPlanes( cCamera*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  enable)
-{((cCamera*)  (r))->m_useClippingPlanes = (bool)  (enable);}
+{r->m_useClippingPlanes = enable;}
 /// <summary>
 /// Indices of 6 or more are ignored. A null peqn only changes the enabled flag. Otherwise 32 bytes,
 /// four doubles, are copied into the stored plane equation.
 /// </summary>
 internal static unsafe void
 EnableClippingPlane( cCamera*  r,  uint*  index,  int*  enable,  double*  peqn)
-{if ((uint)  (*index) >= 6) {return;}((cCamera*)  (r))->m_clippingPlaneList[*index].m_enabled = (int)  (*enable);if ((double*)  peqn != (double*)  (0)) {memcpy( (void*)  ((byte*)  ((cCamera*)  (r))->m_clippingPlaneList[*index].m_equationOfPlane), (void*)  ((byte*)  peqn), 32);}}
+{if (*index >= 6) {return;}r->m_clippingPlaneList[*index].m_enabled = *enable;if (peqn != null) {memcpy( (void*)  ((byte*)  r->m_clippingPlaneList[*index].m_equationOfPlane), (void*)  ((byte*)  peqn), 32);}}
 internal static unsafe void
 bhy( std.gq*  r)
 {atw( (std.gr*)  ((std.gr*)  r));}
@@ -338,7 +338,7 @@ return (std.lr*)  ___result_s;}
 /// </summary>
 internal static unsafe void
 SetAmbientLight( cWorld*  r,  float  a_red,  float  a_green,  float  a_blue)
-{atj( (cColorf*)  ((cColorf*)  &((cWorld*)  (r))->m_ambientLight), a_red, a_green, a_blue, 1.0f);}
+{atj( &r->m_ambientLight, a_red, a_green, a_blue, 1.0f);}
 internal static unsafe void
 bjl( std.ls*  r)
 {bjo( (std.lt*)  ((std.lt*)  r));}
@@ -391,7 +391,7 @@ bjw( cWorld*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.Inter
 /// </summary>
 internal static unsafe uint
 TextureListSize( std.kn*  r)
-{uint ___result = (uint)  (*(int*)  ((byte*)  r + 8) - *(int*)  ((byte*)  r + 4) >> 2);return (uint)  ___result;}
+{return (uint)  (*(int*)  ((byte*)  r + 8) - *(int*)  ((byte*)  r + 4) >> 2);}
 /// <summary>
 /// Push-back for the texture pointer list. If _Val points into this vector's own storage, its index
 /// is saved first, because growing the buffer would free the memory _Val points at. The new element
@@ -402,7 +402,7 @@ TextureListPushBack( std.kn*  r,  cTexture2D**  _Val)
 {if (bkw( r, bml( _Val))) {uint _Idx = (uint)  (((byte*)  (bml( _Val)) - *(byte**)  ((byte*)  r + 4)) >> 2);if (*(int*)  ((byte*)  r + 8) == *(int*)  ((byte*)  r + 12)) {bkx( r,  (uint)  (1));}bkz( r, *(cTexture2D***)  ((byte*)  r + 8), *(cTexture2D***)  ((byte*)  r + 8));bmm( (std.lw*)  ((byte*)  r + 16),  *(cTexture2D***)  ((byte*)  r + 8),  *(cTexture2D***)  ((byte*)  r + 4) + _Idx);*(cTexture2D***)  ((byte*)  r + 8) = *(cTexture2D***)  ((byte*)  r + 8) + 1;} else {if (*(int*)  ((byte*)  r + 8) == *(int*)  ((byte*)  r + 12)) {bkx( r,  (uint)  (1));}bkz( r, *(cTexture2D***)  ((byte*)  r + 8), *(cTexture2D***)  ((byte*)  r + 8));bmn( (std.lw*)  ((byte*)  r + 16), *(cTexture2D***)  ((byte*)  r + 8),  (cTexture2D**)  (_Val));*(cTexture2D***)  ((byte*)  r + 8) = *(cTexture2D***)  ((byte*)  r + 8) + 1;}}
 internal static unsafe uint
 LightListSize( std.lv*  r)
-{uint ___result = (uint)  (*(int*)  ((byte*)  r + 8) - *(int*)  ((byte*)  r + 4) >> 2);return (uint)  ___result;}
+{return (uint)  (*(int*)  ((byte*)  r + 8) - *(int*)  ((byte*)  r + 4) >> 2);}
 /// <summary>
 /// Push-back for the light list, with the same guard: an argument that lives inside the vector is
 /// copied by its saved index, because reallocation would leave the raw pointer dangling.
