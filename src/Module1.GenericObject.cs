@@ -755,8 +755,7 @@ partial class Module1
 
 	internal unsafe static cInteractionEvent* bdn(cInteractionEvent* @_Val)
 	{
-		cInteractionEvent* result = @_Val;
-		return result;
+		return @_Val;
 	}
 
 	internal unsafe static void bdo(std.gs* @_Alval, cInteractionEvent* @_Pdest, cInteractionEvent* @_Src)
@@ -771,8 +770,7 @@ partial class Module1
 
 	internal unsafe static cGenericEffect** bdq(cGenericEffect** @_Val)
 	{
-		cGenericEffect** result = @_Val;
-		return result;
+		return @_Val;
 	}
 
 	internal unsafe static void bdr(std.jj* @_Alval, cGenericEffect** @_Pdest, cGenericEffect** @_Src)
@@ -787,8 +785,7 @@ partial class Module1
 
 	internal unsafe static cGenericObject** bdt(cGenericObject** @_Val)
 	{
-		cGenericObject** result = @_Val;
-		return result;
+		return @_Val;
 	}
 
 	internal unsafe static void bdu(std.jm* @_Alval, cGenericObject** @_Pdest, cGenericObject** @_Src)
@@ -854,8 +851,7 @@ partial class Module1
 
 	internal unsafe static cGenericObject** bef(cGenericObject** @_Val)
 	{
-		cGenericObject** result = @_Val;
-		return result;
+		return @_Val;
 	}
 
 	internal unsafe static void bek(std.gs* @r, cInteractionEvent* @_Ptr, cInteractionEvent* @_Val)
@@ -875,13 +871,11 @@ partial class Module1
 
 	internal unsafe static cInteractionEvent* ben(cInteractionEvent* @_Arg)
 	{
-		cInteractionEvent* result = @_Arg;
-		return result;
+		return @_Arg;
 	}
 
 	internal unsafe static cInteractionEvent* bep(cInteractionEvent* @_Arg)
 	{
-		cInteractionEvent* result = @_Arg;
-		return result;
+		return @_Arg;
 	}
 }

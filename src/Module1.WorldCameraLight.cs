@@ -1,12 +1,12 @@
 internal partial class Module1 {
 	internal static unsafe cGenericEffect** beq( cGenericEffect**  _Arg)
-{cGenericEffect** ___result = (cGenericEffect**)  _Arg;return (cGenericEffect**)  ___result;}
+{return _Arg;}
 internal static unsafe cGenericEffect** bes( cGenericEffect**  _Arg)
-{cGenericEffect** ___result = (cGenericEffect**)  _Arg;return (cGenericEffect**)  ___result;}
+{return _Arg;}
 internal static unsafe cGenericObject** bet( cGenericObject**  _Arg)
-{cGenericObject** ___result = (cGenericObject**)  _Arg;return (cGenericObject**)  ___result;}
+{return _Arg;}
 internal static unsafe cGenericObject** bev( cGenericObject**  _Arg)
-{cGenericObject** ___result = (cGenericObject**)  _Arg;return (cGenericObject**)  ___result;}
+{return _Arg;}
 internal static unsafe std._Scalar_ptr_iterator_tag
 bew( cGenericObject**  r,  cGenericObject**  t)
 {std._Scalar_ptr_iterator_tag ___result_s = (std._Scalar_ptr_iterator_tag)  (default( std._Scalar_ptr_iterator_tag));
@@ -87,7 +87,7 @@ bfu( cInteractionEvent*  _Ptr)
 {}
 internal static unsafe cInteractionEvent*
 bfx( cInteractionEvent*  _Arg)
-{cInteractionEvent* ___result = (cInteractionEvent*)  _Arg;return (cInteractionEvent*)  ___result;}
+{return _Arg;}
 /// <summary>
 /// r is the source here and a_destination is overwritten.
 /// </summary>
@@ -294,7 +294,7 @@ bim( cCollisionEvent*  _First,  cCollisionEvent*  _Last,  std.gn*  _Al,  std._No
 {{for (; (byte*)  _First != (byte*)  _Last; _First = (cCollisionEvent*)  (((byte*)  _First) + 136)) {bip( _Al,  _First);}};}
 internal static unsafe cCollisionEvent*
 bio( cCollisionEvent*  _Arg)
-{cCollisionEvent* ___result = (cCollisionEvent*)  _Arg;return (cCollisionEvent*)  ___result;}
+{return _Arg;}
 internal static unsafe void
 bip( std.gn*  _Alval,  cCollisionEvent*  _Pdest)
 {biq( _Alval,  _Pdest);}
