@@ -176,7 +176,7 @@ ClearCollisionEvent( cCollisionEvent*  r)
 /// </summary>
 internal static unsafe void
 ClearCollisionRecorder( cCollisionRecorder*  r)
-{ClearCollisionEvent( (cCollisionEvent*)  ((cCollisionEvent*)  &((cCollisionRecorder*)  (r))->m_nearestCollision));bhx( (std.gk*)  &((cCollisionRecorder*)  (r))->m_nearestCollisions);}
+{ClearCollisionEvent( &r->m_nearestCollision);bhx( (std.gk*)  &r->m_nearestCollisions);}
 internal static unsafe uint
 GetChildCount( cGenericObject*  r)
 {return ObjectListSize( (std.gm*)  &r->m_children);}
@@ -370,14 +370,14 @@ return (std.lu*)  ___result_s;}
 /// </summary>
 internal static unsafe cLight*
 GetLight( cWorld*  r,  int  index)
-{cLight* ___result;if (index < 0 || (uint)  (index) >= LightListSize( (std.lv*)  (&((cWorld*)  (r))->m_lightList))) {___result = (cLight*)  (0);} else {___result = (cLight*)  (((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}return (cLight*)  ___result;}
+{cLight* ___result;if (index < 0 || (uint)  index >= LightListSize( (std.lv*)  &r->m_lightList)) {___result = null;} else {___result = ((cLight**)  bkk( (std.lv*)  &r->m_lightList, (uint)  index))[0];}return ___result;}
 /// <summary>
 /// The current model-view matrix is read into m_viewMatrix after lighting, depth testing and colour
 /// material are enabled, and before the lights are set up.
 /// </summary>
 internal static unsafe void
 RenderWorld( cWorld*  r,  int  a_renderMode)
-{glEnable( (uint)  (2896));glEnable( (uint)  (2929));glEnable( (uint)  (2903));glColorMaterial( (uint)  (1032),  (uint)  (5634));glGetDoublev( (uint)  (2982), (double*)  ((double*)  &((cWorld*)  (r))->m_viewMatrix));if ((bool)  (((cWorld*)  (r))->m_useFog)) {glEnable( (uint)  (2912));}{for (uint index = (uint)  (0); (uint)  (index) < LightListSize( (std.lv*)  (&((cWorld*)  (r))->m_lightList)); ++index) {bgn( ((cLight**)  (bkk( (std.lv*)  (&((cWorld*)  (r))->m_lightList), (uint)  (index))))[0]);}};}
+{glEnable( 2896);glEnable( 2929);glEnable( 2903);glColorMaterial( 1032,  5634);glGetDoublev( 2982, (double*)  &r->m_viewMatrix);if (r->m_useFog) {glEnable( 2912);}{for (uint index = 0; index < LightListSize( (std.lv*)  &r->m_lightList); ++index) {bgn( ((cLight**)  bkk( (std.lv*)  &r->m_lightList, index))[0]);}};}
 /// <summary>
 /// m_initialized acts as a re-entrancy guard. A nested call made while ayv is running returns at
 /// once, and the flag is cleared again afterwards.
