@@ -226,7 +226,7 @@ SetNearFarDistances( cCamera*  r,  double  a_distanceNear,  double  a_distanceFa
 /// </summary>
 internal static unsafe void
 CopyFrameToImage( cCamera*  r,  cImageLoader*  a_image)
-{if (a_image == null) {return;}if (r->m_viewportWidth != (int)  GetImageWidth( a_image) || r->m_viewportHeight != (int)  GetImageHeight( a_image)) {bun( a_image,  (uint)  r->m_viewportWidth,  (uint)  r->m_viewportHeight);}glReadPixels( 0,  0,  r->m_viewportWidth, r->m_viewportHeight,  (uint)  (6408),  (uint)  (5121),  (void*)  GetImageData( a_image));}
+{if (a_image == null) {return;}if (r->m_viewportWidth != (int)  GetImageWidth( a_image) || r->m_viewportHeight != (int)  GetImageHeight( a_image)) {bun( a_image,  (uint)  r->m_viewportWidth,  (uint)  r->m_viewportHeight);}glReadPixels( 0,  0,  r->m_viewportWidth, r->m_viewportHeight,  6408,  5121,  GetImageData( a_image));}
 internal static unsafe void
 SetUseClippingPlanes( cCamera*  r,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  enable)
 {r->m_useClippingPlanes = enable;}
@@ -451,7 +451,7 @@ return (bool)  ___result_s;}
 /// </summary>
 internal static unsafe void
 bkx( std.kn*  r,  uint  _Count)
-{uint _Size = (uint)  (TextureListSize( r));if (blr( r) - _Count < _Size) {blt( r);}else {_Size = (uint)  (_Size + _Count);if ((uint)  (_Size) > blq( r)) {blp( r, bls( r, _Size));}}}
+{uint _Size = TextureListSize( r);if (blr( r) - _Count < _Size) {blt( r);}else {_Size = _Size + _Count;if (_Size > blq( r)) {blp( r, bls( r, _Size));}}}
 /// <summary>
 /// Frees the buffer only when first is non-null, then zeroes first, last and end. An already empty
 /// vector just stays zeroed.
@@ -479,7 +479,7 @@ blf( std.lv*  r,  cLight**  _Ptr)
 return (bool)  ___result_s;}
 internal static unsafe void
 blg( std.lv*  r,  uint  _Count)
-{uint _Size = (uint)  (LightListSize( r));if (blx( r) - _Count < _Size) {blz( r);}else {_Size = (uint)  (_Size + _Count);if ((uint)  (_Size) > blw( r)) {blv( r, bly( r, _Size));}}}
+{uint _Size = LightListSize( r);if (blx( r) - _Count < _Size) {blz( r);}else {_Size = _Size + _Count;if (_Size > blw( r)) {blv( r, bly( r, _Size));}}}
 /// <summary>
 /// Same release as bky for the light list: the elements are destroyed, the buffer is freed, and all
 /// three pointers are zeroed.
